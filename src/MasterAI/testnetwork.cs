@@ -1,0 +1,26 @@
+using UnityEngine;
+
+namespace MasterAI
+{
+    public class testnetwork : MonoBehaviour
+    {
+        // Start is called before the first frame update
+        private void Start()
+        {
+        }
+
+        /// <summary>
+        /// Logs the label followed by each value and a space, as one error-level entry.
+        /// </summary>
+        private void Print(string begin, float[] array)
+        {
+            string B = begin;
+            for (int i = 0; i < array.Length; i++)
+            {
+                B += array[i] + " ";
+            }
+            Debug.LogError(B);
+        }
+    }
+
+}

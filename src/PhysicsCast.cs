@@ -1,0 +1,13 @@
+public enum PhysicsCast
+{
+    Ray,
+    Box,
+    Sphere,
+    Capsule
+}
+
+public enum PhysicsCountCast
+{
+    One,
+    All
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// Физическая проверка
+/// </summary>
+public enum TypePhysicsCheck
+{
+    /// <summary>
+    /// Лучи
+    /// </summary>
+    Cast,
+    /// <summary>
+    /// Примерки
+    /// </summary>
+    Overlap
+}
