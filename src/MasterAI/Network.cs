@@ -103,7 +103,7 @@ namespace MasterAI
                     m_Matrix[i][j].Power = 0;
                     for (int k = 0; k < m_Matrix[i - 1].Length; k++)
                     {
-                        m_Matrix[i][j].Power += m_Matrix[i - 1][k].Power * m_Weights[i - 1].Weights[j * S + k];
+                        m_Matrix[i][j].Power += m_Matrix[i - 1][k].Power * m_Weights[i - 1].Weights[k * S + j];
                     }
                     // Sine activation keeps every neuron above the input layer within [-1, 1].
                     m_Matrix[i][j].Power = (float)Math.Sin(m_Matrix[i][j].Power);
@@ -262,7 +262,7 @@ namespace MasterAI
         {
             RowSize = row;
             ColumnSize = column;
-            Size = RowSize < ColumnSize ? RowSize : ColumnSize;
+            Size = ColumnSize;
             Weights = new float[RowSize * ColumnSize];
         }
 

@@ -1,0 +1,6 @@
+namespace Advertising
+{
+    public class AdvertStateInfo
+    {
+    }
+}

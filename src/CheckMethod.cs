@@ -1,0 +1,1 @@
+public delegate bool CheckMethod<T>(T elem);

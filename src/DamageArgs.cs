@@ -1,0 +1,4 @@
+public class DamageArgs
+{
+    public IncomeDamageInfo Dmg;
+}

@@ -1,0 +1,4 @@
+public interface IChooseWeapon
+{
+    void ChooseWeaponInFamily(WeaponsKinds kind);
+}

@@ -1,0 +1,8 @@
+using System;
+
+public interface ILifeControl
+{
+    event EventHandler<DeathArgs> AfterDeath;
+
+    bool Lived { get; }
+}

@@ -1,0 +1,3 @@
+public class NPC_AI_FightController
+{
+}

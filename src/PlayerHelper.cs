@@ -1,0 +1,7 @@
+public static class PlayerHelper
+{
+    public static void TakeInHandsPlayerWeapon(WeaponsKinds kind)
+    {
+        Player.I.WeaponControl.SetCurrentWeapon(kind);
+    }
+}

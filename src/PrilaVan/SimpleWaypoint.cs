@@ -1,0 +1,6 @@
+namespace PrilaVan
+{
+    public class SimpleWaypoint
+    {
+    }
+}
