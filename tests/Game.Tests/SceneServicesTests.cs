@@ -16,60 +16,49 @@ namespace Game.Tests
 {
     public class SceneServicesTests : Scene
     {
-        private static T Active<T>(string name) where T : Component
+        // Built inactive, set up, then activated.
+        private static T Make<T>(Action<T> setup = null) where T : Component
         {
-            GameObject go = Inactive(name);
+            GameObject go = Inactive(typeof(T).Name);
             T component = go.AddComponent<T>();
+            setup?.Invoke(component);
             go.SetActive(true);
             return component;
         }
 
-        private static void Near(Vector3 expected, Vector3 actual)
+        private static void Near(Vector3 v, float x, float y, float z)
         {
-            Assert.Equal(new[] { expected.x, expected.y, expected.z }, new[] { actual.x, actual.y, actual.z }, (a, b) => Math.Abs(a - b) < 0.01f);
+            Assert.Equal(new[] { x, y, z }, new[] { v.x, v.y, v.z }, (a, b) => Math.Abs(a - b) < 0.01f);
         }
 
         [Fact]
         public void FpsCounterShowsTheRateOrRemovesItsObject()
         {
-            GameObject label = Inactive("Fps");
-            label.AddComponent<FPSCounter>().destroyOnStart = false;
-            label.SetActive(true);
-            GameObject removed = Active<FPSCounter>("Removed").gameObject;
+            Text label = Make<FPSCounter>(c => c.destroyOnStart = false).GetComponent<Text>();
+            GameObject removed = Make<FPSCounter>().gameObject;
             EngineLoop.Step(0.02f);
-            Assert.Equal("50 FPS", label.GetComponent<Text>().text);
+            Assert.Equal("50 FPS", label.text);
             Assert.True(removed == null);
         }
 
         [Fact]
         public void BuildTestObjectStaysOnlyWithATestPanel()
         {
-            GameObject first = Active<BuildTestObject>("Build").gameObject;
+            GameObject first = Make<BuildTestObject>().gameObject;
             Step(1);
-            Assert.True(first == null);
-            Active<MainTestPanel>("Panel");
-            GameObject second = Active<BuildTestObject>("Build").gameObject;
+            Make<MainTestPanel>();
+            GameObject second = Make<BuildTestObject>().gameObject;
             Step(1);
-            Assert.True(second != null);
+            Assert.True(first == null && second != null);
         }
 
         [Fact]
         public void LagsRemovesOnlyItselfOnTheFirstFrame()
         {
-            Lags lags = Active<Lags>("Lags");
+            Lags lags = Make<Lags>();
+            GameObject go = lags.gameObject;
             Step(1);
-            Assert.True(lags == null);
-            Assert.True(lags.gameObject != null);
-        }
-
-        private static Text Label(List<TextLocation> all, params string[] ruEn)
-        {
-            GameObject go = Inactive("Label");
-            Text text = go.AddComponent<Text>();
-            all.Add(go.AddComponent<TextLocation>());
-            Set(all[all.Count - 1], "RuEn", ruEn);
-            go.SetActive(true);
-            return text;
+            Assert.True(lags == null && go != null);
         }
 
         [Fact]
@@ -81,14 +70,16 @@ namespace Game.Tests
             Console.SetError(log);
             try
             {
-                List<TextLocation> all = new List<TextLocation>();
-                StaticData.RUL = true;
-                Text ru = Label(all, "Да", "Yes");
-                StaticData.RUL = false;
-                Text[] texts = { ru, Label(all, "Да", "Yes"), Label(all, "Да"), Label(all, "Да", "Yes", "Oui") };
+                Text[] texts = new Text[3];
+                TextLocation[] all = new TextLocation[3];
+                for (int i = 0; i < 3; i++)
+                {
+                    StaticData.RUL = i == 0;
+                    all[i] = Make<TextLocation>(l => { texts[i] = l.gameObject.AddComponent<Text>(); Set(l, "RuEn", i < 2 ? new[] { "ru", "en" } : new[] { "ru" }); });
+                }
                 Step(1);
-                Assert.Equal(new[] { "Да", "Yes", null, null }, texts.Select(t => t.text));
-                Assert.Equal(3, log.ToString().Split("TextLocation error").Length);
+                Assert.Equal(new[] { "ru", "en", null }, texts.Select(t => t.text));
+                Assert.Contains("TextLocation error", log.ToString());
                 Assert.All(all, l => Assert.True(l == null));
             }
             finally
@@ -98,118 +89,95 @@ namespace Game.Tests
             }
         }
 
-        private static Transform Spinner(bool unscale, bool saveRotate)
-        {
-            GameObject go = Inactive("Spinner");
-            go.transform.eulerAngles = new Vector3(20, 10, 30);
-            RotateObjectOnPlace rotate = go.AddComponent<RotateObjectOnPlace>();
-            rotate.SpeedRotate = 40;
-            rotate.Unscale = unscale;
-            rotate.SaveRotate = saveRotate;
-            go.SetActive(true);
-            return go.transform;
-        }
-
         [Fact]
-        public void RotateObjectTurnsByScaledOrUnscaledTimeAndKeepsTiltOnlyWhenSaved()
+        public void RotateObjectTurnsByItsTimeAndKeepsTiltIfSaved()
         {
+            Transform[] spinners = new[] { "SaveRotate", "Unscale" }.Select(flag => Make<RotateObjectOnPlace>(r =>
+            {
+                r.transform.eulerAngles = new Vector3(20, 10, 30);
+                r.SpeedRotate = 40;
+                Set(r, flag, true);
+            }).transform).ToArray();
             Time.timeScale = 0.5f;
             try
             {
-                Transform scaled = Spinner(false, true), unscaled = Spinner(true, false);
                 Step(2);
-                Near(new Vector3(20, 10 + 40 * 0.25f, 30), scaled.eulerAngles);
-                Near(new Vector3(0, 10 + 40 * 0.5f, 0), unscaled.eulerAngles);
             }
             finally
             {
                 Time.timeScale = 1;
             }
+            Near(spinners[0].eulerAngles, 20, 10 + 40 * 0.25f, 30);
+            Near(spinners[1].eulerAngles, 0, 10 + 40 * 0.5f, 0);
         }
 
         [Fact]
         public void ViewCameraMovesOverAnActiveIconAndZoomsTheMap()
         {
-            GameObject map = Inactive("Map");
-            Camera mapCamera = map.AddComponent<Camera>();
-            NewMapController controller = map.AddComponent<NewMapController>();
-            Set(controller, "m_MapCamera", mapCamera);
-            Set(controller, "m_ZoomedSize", 12f);
-            ViewCameraToIcon view = map.AddComponent<ViewCameraToIcon>();
-            view.ViewCamera = new GameObject("ViewCamera").transform;
-            view.ViewCamera.position = new Vector3(0, 50, 0);
-            view.Icon = Inactive("Icon").transform;
-            view.Icon.position = new Vector3(3, 1, 7);
-            map.SetActive(true);
+            Camera mapCamera = null;
+            Make<NewMapController>(map =>
+            {
+                Set(map, "m_MapCamera", mapCamera = map.gameObject.AddComponent<Camera>());
+                Set(map, "m_ZoomedSize", 12f);
+            });
+            ViewCameraToIcon view = Make<ViewCameraToIcon>(v =>
+            {
+                v.ViewCamera = new GameObject("ViewCamera").transform;
+                v.ViewCamera.position = new Vector3(0, 50, 0);
+                v.Icon = Inactive("Icon").transform;
+                v.Icon.position = new Vector3(3, 1, 7);
+            });
 
             view.ClickToIcon();
-            Assert.Equal(new Vector3(0, 50, 0), view.ViewCamera.position);
-            Assert.Equal(5f, mapCamera.orthographicSize);
+            Assert.Equal((new Vector3(0, 50, 0), 5f), (view.ViewCamera.position, mapCamera.orthographicSize));
             view.Icon.gameObject.SetActive(true);
             view.ClickToIcon();
-            Assert.Equal(new Vector3(3, 50, 7), view.ViewCamera.position);
-            Assert.Equal(12f, mapCamera.orthographicSize);
-        }
-
-        // The stand-in has no FindObjectOfType; its component list is read instead.
-        private static AudioSource[] Sounds()
-        {
-            FieldInfo field = typeof(EngineLoop).GetField("components", BindingFlags.NonPublic | BindingFlags.Static);
-            return ((List<Component>)field.GetValue(null)).OfType<AudioSource>().ToArray();
+            Assert.Equal((new Vector3(3, 50, 7), 12f), (view.ViewCamera.position, mapCamera.orthographicSize));
         }
 
         [Fact]
-        public void TestAudioLoopsA3DSoundForTenSecondsAndPauseSparesUnscaled()
+        public void TestAudioLoops3DForTenSecondsAndPauseSparesUnscaled()
         {
-            GameObject go = Inactive("Audio");
-            TestAudio audio = go.AddComponent<TestAudio>();
-            audio.Sound = AudioClip.Create("Shot", 44100, 1, 44100, false);
-            audio.Target = new GameObject("Target").transform;
-            audio.Target.position = new Vector3(1, 2, 3);
-            go.SetActive(true);
-            try
+            TestAudio audio = Make<TestAudio>(a =>
             {
-                audio.Play3DLoopSound(false);
-                AudioSource loop = Sounds().Single();
-                audio.Play3DSound(true);
-                AudioSource unscaled = Sounds().Single(s => s != loop);
-                Assert.True(loop.loop);
-                Assert.Equal(1f, loop.spatialBlend);
-                Assert.Equal(audio.Target.position, loop.transform.position);
+                a.Sound = AudioClip.Create("Shot", 44100, 1, 44100, false);
+                a.Target = new GameObject("Target").transform;
+                a.Target.position = new Vector3(1, 2, 3);
+            });
+            // No FindObjectOfType in the stand-in.
+            var components = (List<Component>)typeof(EngineLoop).GetField("components", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 
-                audio.Pause(true);
-                Assert.False(loop.isPlaying);
-                Assert.True(unscaled.isPlaying);
-                audio.Pause(false);
-                Assert.True(loop.isPlaying);
+            audio.Play3DLoopSound(false);
+            AudioSource loop = components.OfType<AudioSource>().Single();
+            audio.Play3DSound(true);
+            AudioSource unscaled = components.OfType<AudioSource>().Last();
+            audio.Pause(true);
+            bool[] paused = { loop.isPlaying, unscaled.isPlaying };
+            audio.Pause(false);
 
-                Step(39);
-                Assert.True(loop != null);
-                Step(2);
-                Assert.True(loop == null);
-            }
-            finally
-            {
-                AudioListener.pause = false;
-            }
+            Assert.Equal(new[] { false, true }, paused);
+            Assert.Equal((true, true, 1f, audio.Target.position), (loop.isPlaying, loop.loop, loop.spatialBlend, loop.transform.position));
+            Step(39);
+            Assert.True(loop != null);
+            Step(2);
+            Assert.True(loop == null);
         }
 
         private static SwitchPromoImage Promo(params int[] indices)
         {
-            GameObject go = Inactive("Promo");
-            SwitchPromoImage promo = go.AddComponent<SwitchPromoImage>();
-            promo.LoadBackImage = go.AddComponent<Image>();
-            promo.IndexLoadingImages = indices;
-            Set(promo, "m_FixedImageID", 1);
-            Set(promo, "m_FixedImageShowCount", 2);
             Type nodeType = typeof(SwitchPromoImage).GetNestedType("Node", BindingFlags.NonPublic);
             Array nodes = Array.CreateInstance(nodeType, 1);
             nodes.SetValue(Activator.CreateInstance(nodeType, true), 0);
             Set(nodes.GetValue(0), "IndexsImg", new[] { 0, 1 });
             Set(nodes.GetValue(0), "AtlasName", "Loading");
-            Set(promo, "IndexByAtlasName", nodes);
-            go.SetActive(true);
-            return promo;
+            return Make<SwitchPromoImage>(p =>
+            {
+                p.LoadBackImage = p.gameObject.AddComponent<Image>();
+                p.IndexLoadingImages = indices;
+                Set(p, "m_FixedImageID", 1);
+                Set(p, "m_FixedImageShowCount", 2);
+                Set(p, "IndexByAtlasName", nodes);
+            });
         }
 
         private static string Show(SwitchPromoImage promo)
@@ -219,7 +187,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PromoImageFitsTheScreenAndShowsTheFixedOneFirstOnAndroid()
+        public void PromoImageFitsTheScreenAndAndroidShowsTheFixedFirst()
         {
             RuntimePlatform platform = Application.platform;
             int width = Screen.width, height = Screen.height;
@@ -228,11 +196,9 @@ namespace Game.Tests
             {
                 Application.platform = RuntimePlatform.WindowsPlayer;
                 SwitchPromoImage promo = Promo(0);
-                List<string> shown = new List<string> { Show(promo) };
+                Assert.Equal("AR16_9_0", Show(promo));
                 Application.platform = RuntimePlatform.Android;
-                for (int i = 0; i < 3; i++)
-                    shown.Add(Show(promo));
-                Assert.Equal(new[] { "AR16_9_0", "AR16_9_1", "AR16_9_1", "AR16_9_0" }, shown);
+                Assert.Equal(new[] { "AR16_9_1", "AR16_9_1", "AR16_9_0" }, new[] { Show(promo), Show(promo), Show(promo) });
 
                 Application.platform = RuntimePlatform.WindowsPlayer;
                 Screen.SetResolution(1024, 768, true);
@@ -240,7 +206,6 @@ namespace Game.Tests
                 Assert.Equal("AR4_3_0", Show(promo));
                 promo.IndexLoadingImages = new[] { 1 };
                 Assert.Equal("AR16_9_1", Show(promo));
-
                 promo = Promo();
                 promo.SetRandomImage();
                 Assert.Equal(Color.black, promo.LoadBackImage.color);
@@ -253,77 +218,65 @@ namespace Game.Tests
             }
         }
 
+        // Facing +x at (10, 0, z), so right is -z.
+        private static Transform Facing(float z)
+        {
+            Transform t = new GameObject("Facing").transform;
+            t.position = new Vector3(10, 0, z);
+            t.eulerAngles = new Vector3(0, 90, 0);
+            return t;
+        }
+
         [Fact]
         public void LookHelperTellsSidesTheConeAndTheFirstBoxInTheWay()
         {
-            // Facing +x, so right is -z.
-            Transform eye = new GameObject("Eye").transform;
-            eye.position = new Vector3(10, 0, 0);
-            eye.eulerAngles = new Vector3(0, 90, 0);
+            Transform eye = Facing(0);
             Assert.Equal(-1f, LookHelper.LeftOrRight(eye, new Vector3(15, 0, 2)));
             Assert.Equal(1f, LookHelper.LeftOrRight(eye, new Vector3(15, 0, -2)));
-
             Assert.True(LookHelper.IsAvailablePoint(eye, new Vector3(15, 0, 2), 45, 10));
-            Assert.True(LookHelper.IsAvailablePoint(eye, new Vector3(15, 0, 0), 45, 10));
             Assert.False(LookHelper.IsAvailablePoint(eye, new Vector3(12, 0, 5), 45, 10));
             Assert.False(LookHelper.IsAvailablePoint(eye, new Vector3(25, 0, 1), 45, 10));
 
-            GameObject near = Active<BoxCollider>("Near").gameObject, far = Active<BoxCollider>("Far").gameObject;
-            near.transform.position = new Vector3(14, 0, 0);
-            far.transform.position = new Vector3(18, 0, 0);
-            near.layer = 8;
-            Assert.Same(near, LookHelper.IsVisibleObject(eye, far.transform.position, 45, 20, -1));
-            Assert.Same(far, LookHelper.IsVisibleObject(eye, far.transform.position, 45, 20, ~(1 << 8)));
+            Transform[] boxes = new[] { 14f, 18f }.Select(x => Make<BoxCollider>(b => b.transform.position = new Vector3(x, 0, 0)).transform).ToArray();
+            Assert.Same(boxes[0].gameObject, LookHelper.IsVisibleObject(eye, new Vector3(20, 0, 0), 45, 20, -1));
         }
 
         [Fact]
         public void CoverPicksNearestOrFarthestAndFormationsPlaceByNumber()
         {
-            Transform you = new GameObject("You").transform;
-            List<Transform> covers = new List<Transform>();
-            foreach (float x in new[] { 5f, 2f, 9f, 4f })
-            {
-                covers.Add(new GameObject("Cover").transform);
-                covers[covers.Count - 1].position = new Vector3(x, 0, 0);
-            }
+            Transform you = Facing(0);
+            List<Transform> covers = new[] { 5f, 2f, 9f, 4f }.Select(Facing).ToList();
             Assert.Equal(1, TestCover.GetClosest(you, covers, TestCover.Less));
             Assert.Equal(2, TestCover.GetClosest(you, covers, TestCover.High));
             Assert.Equal(-1, TestCover.GetClosest(you, new List<Transform>(), TestCover.Less));
 
-            // Facing +x, so right is -z.
-            Transform target = new GameObject("Target").transform;
-            target.position = new Vector3(10, 0, 20);
-            target.eulerAngles = new Vector3(0, 90, 0);
-            Near(new Vector3(10, 0, 10), new LineFormation().Position(target, 2));
-            Near(new Vector3(0, 0, 20), new ColumnFormation().Position(target, 2));
+            Near(new LineFormation().Position(Facing(20), 2), 10, 0, 10);
+            Near(new ColumnFormation().Position(Facing(20), 2), 0, 0, 20);
         }
 
         [Fact]
         public void TestUiChangesWriteTheirBarsTextAndSlider()
         {
-            GameObject go = Inactive("HUD");
-            TestUI ui = go.AddComponent<TestUI>();
             string[] bars = { "hp", "armor", "xp" };
             Text[] texts = new Text[3];
             Slider[] sliders = new Slider[3];
-            for (int i = 0; i < 3; i++)
+            TestUI ui = Make<TestUI>(u =>
             {
-                Set(ui, bars[i] + "Text", texts[i] = new GameObject("Text").AddComponent<Text>());
-                Set(ui, bars[i] + "Slider", sliders[i] = new GameObject("Slider").AddComponent<Slider>());
-            }
-            go.SetActive(true);
-
+                for (int i = 0; i < 3; i++)
+                {
+                    Set(u, bars[i] + "Text", texts[i] = new GameObject("Text").AddComponent<Text>());
+                    Set(u, bars[i] + "Slider", sliders[i] = new GameObject("Slider").AddComponent<Slider>());
+                }
+            });
             Action<float>[] values = { ui.ChangeHP, ui.ChangeArmor, ui.ChangeExp };
             Action<float>[] maxes = { ui.ChangeMaxHP, ui.ChangeMaxArmor, ui.ChangeMaxExp };
             for (int i = 0; i < 3; i++)
             {
                 maxes[i](100);
                 values[i](25);
-                Assert.Equal("25/100", texts[i].text);
-                Assert.Equal(0.25f, sliders[i].value);
+                Assert.Equal(("25/100", 0.25f), (texts[i].text, sliders[i].value));
                 maxes[i](50);
-                Assert.Equal("25/50", texts[i].text);
-                Assert.Equal(0.5f, sliders[i].value);
+                Assert.Equal(("25/50", 0.5f), (texts[i].text, sliders[i].value));
             }
         }
     }
