@@ -10,6 +10,8 @@ public class Player : MonoBehaviour
     [SerializeField]
     private PlayerWeaponControl m_WeaponControl;
 
+    private bool m_Bound;
+
     public PlayerWeaponControl WeaponControl
     {
         get { return m_WeaponControl; }
@@ -23,10 +25,22 @@ public class Player : MonoBehaviour
     private void Start()
     {
         WeaponControl.Init(GetComponent<CharacterInfo>());
+        // Init binds only once it has taken the character's inventory.
+        CharacterInfo character = GetComponent<CharacterInfo>();
+        m_Bound = character != null && character.Inventory != null;
     }
 
     private void Update()
     {
         WeaponControl.ManualUpdate();
+    }
+
+    /// <summary>
+    /// Detaches the weapon control from the static buttons, so a later scene's player gets them.
+    /// </summary>
+    private void OnDestroy()
+    {
+        if (m_Bound)
+            WeaponControl.Bind(false);
     }
 }

@@ -13,7 +13,6 @@ namespace MasterAI
         /// </summary>
         public int Rank;
 
-        private GroupAI m_Group;
         private GroupBehavior m_Behavior;
         private TypeLinearMove m_DesireSpeed;
 
@@ -36,7 +35,6 @@ namespace MasterAI
 
         public void SetBehaviour(GroupAI group, GroupBehavior behavior)
         {
-            m_Group = group;
             m_Behavior = behavior;
         }
 

@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -67,9 +66,8 @@ namespace Game.Tests
         [Fact]
         public void ButtonsReachTheCharactersInputAndBlockAttackDropsIt()
         {
-            // Players of earlier scenes stay bound to the static buttons; start from none.
-            foreach (string name in new[] { "ClickAttack", "ClickReload" })
-                typeof(UserInterfaceCallback).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            StartPlayer();
+            EngineLoop.Clear();
             Player player = StartPlayer();
             InputData input = player.GetComponent<CombatControl>().InputData;
 
