@@ -24,9 +24,9 @@ public class Player : MonoBehaviour
 
     private void Start()
     {
-        WeaponControl.Init(GetComponent<CharacterInfo>());
-        // Init binds only once it has taken the character's inventory.
         CharacterInfo character = GetComponent<CharacterInfo>();
+        WeaponControl.Init(character);
+        // Init binds only once it has taken the character's inventory.
         m_Bound = character != null && character.Inventory != null;
     }
 
