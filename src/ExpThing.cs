@@ -121,6 +121,12 @@ public class ExpThing : MonoBehaviour
         // Returns the level reached from the current one and writes the leftover into experience.
         // With the 100,200,... table at level 1: 80 + 50 = 130 gives level 2, leftover 30.
         int toLvl = converter.ExpToLevel(experience, out experience, level.Value);
+        // -1: the experience runs past the table's last level, which is no level to move to, so
+        // nothing changes.
+        if (toLvl == -1)
+        {
+            return;
+        }
         _exp = experience;
 
         if(Change != null)
@@ -131,8 +137,10 @@ public class ExpThing : MonoBehaviour
             Change(args);
         }
 
-        // Assigning a different level runs ChangeLevel through level.Change, which sets _exp to 0.
+        // Assigning a different level runs ChangeLevel through level.Change, which sets _exp to 0,
+        // so the leftover is put back after it.
         level.Value = toLvl;
+        _exp = experience;
     }
 
     private void ChangeLevel(int prevLevel, int curLevel)

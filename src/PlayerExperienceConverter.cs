@@ -67,6 +67,6 @@ public class PlayerExperienceConverter : IConvertExpAndLevel
 
     public float LevelToExp(int curLevel)
     {
-        return curLevel >= expForLevel.Length ? -1f : expForLevel[curLevel];
+        return curLevel < 1 || curLevel - 1 >= expForLevel.Length ? -1f : expForLevel[curLevel - 1];
     }
 }

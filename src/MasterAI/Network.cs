@@ -153,11 +153,11 @@ namespace MasterAI
 
             for (int i = 1; i < m_Weights.Length + 1; i++)
             {
-                float F = (float)Math.Cos(m_Matrix[i][0].Power);
                 for (int j = 0; j < m_Weights[i - 1].RowSize; j++)
                 {
                     for (int k = 0; k < m_Weights[i - 1].ColumnSize; k++)
                     {
+                        float F = (float)Math.Cos(m_Matrix[i][k].Power);
                         m_Weights[i - 1].Weights[j * m_Weights[i-1].Size + k] = m_Weights[i - 1].Weights[j * m_Weights[i-1].Size + k] + deltaJArray[i][k] * m_Matrix[i - 1][j].Power * delta * F;
                     }
                 }

@@ -42,9 +42,14 @@ namespace Game.Tests
             Assert.Equal(2, level.Value);
             Assert.Equal(new[] { 0f, 80, 80, 80, 100 }, steps[0]);
             Assert.Equal(new[] { 80f, 50, 50, 30, 200 }, steps[1]);
-            // The new level starts its count from zero.
             Assert.Equal(new[] { 30f, 70, 70, 0, 200 }, steps[2]);
-            Assert.Equal(0, exp.Experience);
+            // The new level keeps the leftover.
+            Assert.Equal(30, exp.Experience);
+
+            // Past the table's end, at the top level, nothing changes.
+            level.Value = 10;
+            exp.AddExperience(1200);
+            Assert.Equal(10, level.Value);
         }
 
         [Fact]
@@ -101,6 +106,8 @@ namespace Game.Tests
             Assert.Equal(150, rest);
             Assert.Equal(-1, c.ExpToLevel(1000));
             Assert.Equal(-1, c.ExpToLevel(10, 0));
+            Assert.Equal(100, c.LevelToExp(1));
+            Assert.Equal(-1, c.LevelToExp(-1));
         }
 
         private static float Error(Network net, float[][] inputs, float[][] outputs)
@@ -133,6 +140,11 @@ namespace Game.Tests
             copy.Load(net.Save());
             Assert.Equal(net.Answer(inputs[1]), copy.Answer(inputs[1]));
             Assert.Null(net.Answer(new[] { 1f, 0 }));
+
+            // Each output neuron's weights move by its own derivative.
+            Network pair = new Network(new[] { 1, 2 }, new[] { 0f, 1.5f });
+            pair.Learn(new[] { 0f, 0f }, pair.Answer(new[] { 1f }), 0.5f);
+            Assert.Equal(System.Math.Sin(1.5 - System.Math.Sin(1.5) * 0.5 * System.Math.Cos(System.Math.Sin(1.5))), pair.Answer(new[] { 1f })[1], 4);
         }
     }
 }
