@@ -300,6 +300,9 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
 
   private void CreateFakeAimTarget(Transform parent)
   {
+    // A repeated Init replaces the fake target, so the old one goes.
+    if ((UnityEngine.Object) this.fakeAimTarget != (UnityEngine.Object) null)
+      UnityEngine.Object.Destroy((UnityEngine.Object) this.fakeAimTarget.gameObject);
     this.fakeAimTarget = new GameObject("FakePlayerTarget").transform;
     this.fakeAimTarget.SetParent(parent, false);
     new GameObject("AimPoint").transform.SetParent(this.fakeAimTarget, false);
@@ -368,10 +371,13 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
   public void ManualUpdate()
   {
     this.LookAimUpdate(this.m_AimCastPoint.forward, this.m_AimCastPoint.position);
-    // BlockAttack drops any held click so firing does not resume when the block lifts.
+    // BlockAttack drops any held click and the attack input, so firing stops and does not resume
+    // when the block lifts.
     if (this.BlockAttack)
     {
       this.clickAttack = false;
+      if ((UnityEngine.Object) this.character.CombatControl != (UnityEngine.Object) null)
+        this.character.CombatControl.InputData.Attack = 0;
       this.SetSensitivityLook(false);
     }
     else if (this.m_AutoAttack)
@@ -393,8 +399,9 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
     GlobalWeapon globalWeapon;
     if (!this.weaponInv.TryAddWeapon(kind, out globalWeapon))
       return;
-    // -1 marks a locked weapon, and adding it unlocks it.
-    if (StaticData.PD.OpenedWeapons[(int) kind] == -1)
+    // -1 marks a locked weapon, as does a kind the map lacks, and adding it unlocks it.
+    int opened;
+    if (!StaticData.PD.OpenedWeapons.TryGetValue((int) kind, out opened) || opened == -1)
       StaticData.PD.OpenedWeapons[(int) kind] = 1;
     // AddSkin calls AddWeapon again. This recursion ends only because TryAddWeapon returns false
     // for a weapon already held.

@@ -61,6 +61,11 @@ namespace Game.Tests
             Assert.Equal(WeaponsKinds.G_17_Laser, (WeaponsKinds)loaded.GetCurrentChooseWeaponInFamily(WeaponsSubTypes.PISTOL).TYPE);
             Assert.Equal(WeaponsKinds.M_2004, (WeaponsKinds)loaded.GetCurrentChooseWeaponInFamily(WeaponsSubTypes.RIFLE).TYPE);
             Assert.False(loaded.CheckAvailable(WeaponsKinds.SV_106));
+
+            // A kind missing from the saved map counts as locked, and adding it opens it.
+            StaticData.PD.OpenedWeapons.Remove((int)WeaponsKinds.SV_106);
+            loaded.AddWeapon(WeaponsKinds.SV_106);
+            Assert.True(loaded.CheckAvailable(WeaponsKinds.SV_106));
         }
 
         [Fact]
@@ -80,6 +85,7 @@ namespace Game.Tests
 
             player.WeaponControl.BlockAttack = true;
             Step(1);
+            Assert.Equal(0, input.Attack);
             player.WeaponControl.BlockAttack = false;
             Step(1);
             Assert.Equal(0, input.Attack);
