@@ -8,7 +8,7 @@ public class ExperienceArgs
     public float PrevExp;
     public float InExp;
     public float InExpWithFactor;
-    public float СurExp;
+    public float CurExp;
     /// <summary>
     /// Experience needed for the next level, or -1 outside the converter's table.
     /// </summary>
@@ -20,6 +20,6 @@ public class ExperienceArgs
         ExpToLevel = expToLvl;
         InExp = inE;
         InExpWithFactor = inEF;
-        СurExp = curExp;
+        CurExp = curExp;
     }
 }

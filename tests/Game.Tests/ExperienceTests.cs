@@ -33,7 +33,7 @@ namespace Game.Tests
             Level level;
             PlayerExperience exp = NewPlayer(out level);
             List<float[]> steps = new List<float[]>();
-            exp.Change += a => steps.Add(new[] { a.PrevExp, a.InExp, a.InExpWithFactor, a.СurExp, a.ExpToLevel });
+            exp.Change += a => steps.Add(new[] { a.PrevExp, a.InExp, a.InExpWithFactor, a.CurExp, a.ExpToLevel });
 
             exp.AddExperience(80);
             Assert.Equal(1, exp.CurrentLevel);
