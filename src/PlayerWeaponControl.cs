@@ -217,20 +217,20 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
   /// </summary>
   public void Bind(bool state)
   {
-    this.weaponInv.ChangeChosenWeapon -= new Action<GlobalWeapon>(this.OnChangeChoosenWeapon);
-    this.weaponInv.ChangeCurrentWeapon -= new Action(this.OnChangeCurrentWeapon);
-    this.weaponInv.ChangeCurrentWeaponData -= new Action(this.OnChangeCurrentWeaponData);
-    this.weaponInv.ChangeWeaponData -= new Action<GlobalWeapon>(this.OnChangeWeaponData);
-    UserInterfaceCallback.ClickAttack -= new Action<bool>(this.OnClickAttack);
-    UserInterfaceCallback.ClickReload -= new Action(this.OnClickReload);
+    this.weaponInv.ChangeChosenWeapon -= this.OnChangeChoosenWeapon;
+    this.weaponInv.ChangeCurrentWeapon -= this.OnChangeCurrentWeapon;
+    this.weaponInv.ChangeCurrentWeaponData -= this.OnChangeCurrentWeaponData;
+    this.weaponInv.ChangeWeaponData -= this.OnChangeWeaponData;
+    UserInterfaceCallback.ClickAttack -= this.OnClickAttack;
+    UserInterfaceCallback.ClickReload -= this.OnClickReload;
     if (!state)
       return;
-    this.weaponInv.ChangeChosenWeapon += new Action<GlobalWeapon>(this.OnChangeChoosenWeapon);
-    this.weaponInv.ChangeCurrentWeapon += new Action(this.OnChangeCurrentWeapon);
-    this.weaponInv.ChangeCurrentWeaponData += new Action(this.OnChangeCurrentWeaponData);
-    this.weaponInv.ChangeWeaponData += new Action<GlobalWeapon>(this.OnChangeWeaponData);
-    UserInterfaceCallback.ClickAttack += new Action<bool>(this.OnClickAttack);
-    UserInterfaceCallback.ClickReload += new Action(this.OnClickReload);
+    this.weaponInv.ChangeChosenWeapon += this.OnChangeChoosenWeapon;
+    this.weaponInv.ChangeCurrentWeapon += this.OnChangeCurrentWeapon;
+    this.weaponInv.ChangeCurrentWeaponData += this.OnChangeCurrentWeaponData;
+    this.weaponInv.ChangeWeaponData += this.OnChangeWeaponData;
+    UserInterfaceCallback.ClickAttack += this.OnClickAttack;
+    UserInterfaceCallback.ClickReload += this.OnClickReload;
   }
 
   private void OnClickAttack(bool state)
@@ -264,10 +264,10 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
   {
     IRangeWeapon weapon = this.character.CombatControl.Weapon;
     if (weapon == null)
-      return (Transform) null;
+      return null;
     IViewFireArm view = weapon.View;
     if (view == null)
-      return (Transform) null;
+      return null;
     return view.AimPoint.GetPoint();
   }
 
@@ -284,16 +284,15 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
     if (!this.useRaycastForLookAim)
       return;
     RaycastHit hitInfo;
-    bool flag = Physics.Raycast(pos, lookDirection, out hitInfo, 10000f, -1, QueryTriggerInteraction.Ignore);
-    if (!flag)
+    if (!Physics.Raycast(pos, lookDirection, out hitInfo, 10000f, -1, QueryTriggerInteraction.Ignore))
       return;
     Transform shootPoint = this.GetShootPoint();
-    if (!((UnityEngine.Object) shootPoint != (UnityEngine.Object) null))
+    if (shootPoint == null)
       return;
-    Vector3 vector3 = hitInfo.point - shootPoint.position;
+    Vector3 toHit = hitInfo.point - shootPoint.position;
     // Ignores hits within 0.1 units of the shoot point (0.01 squared) or behind it relative to the
     // look direction, so aim never snaps backwards.
-    if ((double) vector3.sqrMagnitude <= 0.00999999977648258 || (double) Vector3.Dot(lookDirection, vector3) <= 0.0)
+    if (toHit.sqrMagnitude <= 0.01f || Vector3.Dot(lookDirection, toHit) <= 0f)
       return;
     this.m_FakePoint = hitInfo.point;
   }
@@ -301,8 +300,8 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
   private void CreateFakeAimTarget(Transform parent)
   {
     // A repeated Init replaces the fake target, so the old one goes.
-    if ((UnityEngine.Object) this.fakeAimTarget != (UnityEngine.Object) null)
-      UnityEngine.Object.Destroy((UnityEngine.Object) this.fakeAimTarget.gameObject);
+    if (this.fakeAimTarget != null)
+      UnityEngine.Object.Destroy(this.fakeAimTarget.gameObject);
     this.fakeAimTarget = new GameObject("FakePlayerTarget").transform;
     this.fakeAimTarget.SetParent(parent, false);
     new GameObject("AimPoint").transform.SetParent(this.fakeAimTarget, false);
@@ -316,24 +315,24 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
   {
     for (int index = 0; index < WeaponStaticData.CountKinds; ++index)
     {
-      int num1;
-      if (StaticData.PD.OpenedWeapons.TryGetValue(index, out num1) && num1 > -1)
+      int opened;
+      if (StaticData.PD.OpenedWeapons.TryGetValue(index, out opened) && opened > -1)
       {
         int ammo = 0;
-        int num2;
-        if (StaticData.PD.CountAmmoWeapons.TryGetValue(index, out num2) && num2 > 0)
-          ammo = num2;
+        int saved;
+        if (StaticData.PD.CountAmmoWeapons.TryGetValue(index, out saved) && saved > 0)
+          ammo = saved;
         this.AddWeaponAmmo((WeaponsKinds) index, ammo);
-        if (StaticData.PD.ChosedSkinWeapons.TryGetValue(index, out num2) && num2 > -1)
-          this.ChangeSkin((WeaponsKinds) index, num2);
+        if (StaticData.PD.ChosedSkinWeapons.TryGetValue(index, out saved) && saved > -1)
+          this.ChangeSkin((WeaponsKinds) index, saved);
       }
     }
     for (int index = 0; index < WeaponStaticData.CountSubtypes; ++index)
     {
-      int num;
-      if (StaticData.PD.ChosedWeapons.TryGetValue(index, out num) && num > -1)
+      int chosenID;
+      if (StaticData.PD.ChosedWeapons.TryGetValue(index, out chosenID) && chosenID > -1)
       {
-        this.ChooseWeaponInFamily((WeaponsKinds) num);
+        this.ChooseWeaponInFamily((WeaponsKinds) chosenID);
       }
       else
       {
@@ -352,7 +351,7 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
   {
     bool isTarget = this.m_AutoAttackInfo.IsTarget;
     this.SetSensitivityLook(isTarget);
-    if ((UnityEngine.Object) this.character.CombatControl == (UnityEngine.Object) null)
+    if (this.character.CombatControl == null)
       return;
     this.LookAimUpdate(this.m_AimCastPoint.forward, this.m_AimCastPoint.position);
     // Auto-fire holds the trigger only while a living target is tracked.
@@ -362,7 +361,7 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
   private void ManualAttackUpdate()
   {
     this.SetSensitivityLook(this.clickAttack);
-    if ((UnityEngine.Object) this.character.CombatControl == (UnityEngine.Object) null)
+    if (this.character.CombatControl == null)
       return;
     this.LookAimUpdate(this.m_AimCastPoint.forward, this.m_AimCastPoint.position);
     this.character.CombatControl.InputData.Attack = this.clickAttack ? 1 : 0;
@@ -376,7 +375,7 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
     if (this.BlockAttack)
     {
       this.clickAttack = false;
-      if ((UnityEngine.Object) this.character.CombatControl != (UnityEngine.Object) null)
+      if (this.character.CombatControl != null)
         this.character.CombatControl.InputData.Attack = 0;
       this.SetSensitivityLook(false);
     }
@@ -435,17 +434,17 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
   public void Init(CharacterInfo chara)
   {
     // Removing the module first keeps repeated Init calls from registering it twice.
-    MonoSingleton<ControllerTargetInfo>.I.RemoveModule((IAimTargetModule) this.m_AutoAttackInfo);
-    if ((UnityEngine.Object) this.character != (UnityEngine.Object) null)
+    MonoSingleton<ControllerTargetInfo>.I.RemoveModule(this.m_AutoAttackInfo);
+    if (this.character != null)
       this.Bind(false);
     this.character = chara;
     // A null character leaves this control detached.
-    if (!((UnityEngine.Object) this.character != (UnityEngine.Object) null))
+    if (this.character == null)
       return;
-    MonoSingleton<ControllerTargetInfo>.I.AddModule((IAimTargetModule) this.m_AutoAttackInfo);
-    this.CreateFakeAimTarget((Transform) null);
+    MonoSingleton<ControllerTargetInfo>.I.AddModule(this.m_AutoAttackInfo);
+    this.CreateFakeAimTarget(null);
     this.character.CombatControl.Target = this.fakeAimTarget;
-    if (!((UnityEngine.Object) this.character.Inventory != (UnityEngine.Object) null))
+    if (this.character.Inventory == null)
       return;
     this.weaponInv = this.character.Inventory.Weapons;
     // Data loads before Bind(true), so events raised while restoring don't reach these handlers.
@@ -462,7 +461,7 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
       get
       {
         // A target counts only if it exists, has a life control and is alive.
-        if (!((UnityEngine.Object) this.m_Info.Target != (UnityEngine.Object) null) || this.m_Info.LifeControl == null)
+        if (this.m_Info.Target == null || this.m_Info.LifeControl == null)
           return false;
         return this.m_Info.LifeControl.Lived;
       }

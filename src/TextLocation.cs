@@ -16,15 +16,15 @@ public class TextLocation : MonoBehaviour
     // RuEn must hold exactly two entries: index 0 when RUL is true, otherwise index 1.
     if (this.RuEn == null || this.RuEn.Length != 2)
     {
-      Debug.LogError((object) "TextLocation error: RuEn is null");
+      Debug.LogError("TextLocation error: RuEn is null");
     }
     else
     {
-      if ((Object) this.m_Text == (Object) null)
+      if (this.m_Text == null)
         this.m_Text = this.GetComponent<Text>();
-      if ((Object) this.m_Text != (Object) null)
+      if (this.m_Text != null)
         this.m_Text.text = StaticData.RUL ? this.RuEn[0] : this.RuEn[1];
     }
-    Object.Destroy((Object) this);
+    Object.Destroy(this);
   }
 }
