@@ -40,7 +40,7 @@ public class PlayerExperienceConverter : IConvertExpAndLevel
         return exp;
     }
 
-    public int ExpToLevel(float exp, int curLevel = 1) { float tmp; return ExpToLevel(exp, out tmp, curLevel); }
+    public int ExpToLevel(float exp, int curLevel = 1) { return ExpToLevel(exp, out _, curLevel); }
     public int ExpToLevel(float exp, out float remainExp, int curLevel = 1)
     {
         remainExp = 0f;

@@ -70,12 +70,12 @@ public class SwitchPromoImage : MonoBehaviour
             return;
         }
 
-        RuntimePlatform g = Application.platform;
+        RuntimePlatform platform = Application.platform;
         bool bConsole = false;
 
         // bConsole is always false here, so only the Android check decides whether the fixed image
         // applies.
-        img = GetImageIndex(!bConsole && g == RuntimePlatform.Android);
+        img = GetImageIndex(!bConsole && platform == RuntimePlatform.Android);
 
         string strAtlas = IndexToNameAtlas(img);
         if (string.IsNullOrEmpty(strAtlas)) return;
@@ -128,11 +128,11 @@ public class SwitchPromoImage : MonoBehaviour
     private Sprite LoadSpriteFromAtlasByName(string atlas, string nameSprite)
     {
         // Loads the whole atlas on every lookup.
-        Sprite[] s = Resources.LoadAll<Sprite>(m_LoadImagesKey + "/" + atlas);
-        if (s != null)
-            for (int i = 0; i < s.Length; i++)
-                if (s[i].name == nameSprite)
-                    return s[i];
+        Sprite[] sprites = Resources.LoadAll<Sprite>(m_LoadImagesKey + "/" + atlas);
+        if (sprites != null)
+            for (int i = 0; i < sprites.Length; i++)
+                if (sprites[i].name == nameSprite)
+                    return sprites[i];
         return null;
     }
 
@@ -142,9 +142,9 @@ public class SwitchPromoImage : MonoBehaviour
         // reached.
         for (int i = 0; i < IndexByAtlasName.Length; i++)
         {
-            int[] ic = IndexByAtlasName[i].IndexsImg;
-            for (int j = 0; j < ic.Length; j++)
-                if (ic[j] == index)
+            int[] indices = IndexByAtlasName[i].IndexsImg;
+            for (int j = 0; j < indices.Length; j++)
+                if (indices[j] == index)
                     return IndexByAtlasName[i].AtlasName;
         }
         return null;

@@ -56,23 +56,23 @@ public class TestCover : MonoBehaviour
     /// nearest cover and High picks the farthest. The comparison is strict, so on a tie the earlier
     /// index wins.
     /// </summary>
-    public static int GetClosest(Transform you, List<Transform> covers, MathMethod mm)
+    public static int GetClosest(Transform you, List<Transform> covers, MathMethod compare)
     {
         if (covers.Count <= 0)
         {
             return -1;
         }
-        int random = 0;
-        float last = Vector3.Distance(you.position, covers[random].position);
+        int chosen = 0;
+        float chosenDistance = Vector3.Distance(you.position, covers[chosen].position);
         for (int i = 1; i < covers.Count; i++)
         {
-            float temp = Vector3.Distance(you.position, covers[i].position);
-            if (mm(temp, last))
+            float distance = Vector3.Distance(you.position, covers[i].position);
+            if (compare(distance, chosenDistance))
             {
-                last = temp;
-                random = i;
+                chosenDistance = distance;
+                chosen = i;
             }
         }
-        return random;
+        return chosen;
     }
 }

@@ -157,8 +157,8 @@ namespace MasterAI
                 {
                     for (int k = 0; k < m_Weights[i - 1].ColumnSize; k++)
                     {
-                        float F = (float)Math.Cos(m_Matrix[i][k].Power);
-                        m_Weights[i - 1].Weights[j * m_Weights[i-1].Size + k] = m_Weights[i - 1].Weights[j * m_Weights[i-1].Size + k] + deltaJArray[i][k] * m_Matrix[i - 1][j].Power * delta * F;
+                        float derivative = (float)Math.Cos(m_Matrix[i][k].Power);
+                        m_Weights[i - 1].Weights[j * m_Weights[i-1].Size + k] = m_Weights[i - 1].Weights[j * m_Weights[i-1].Size + k] + deltaJArray[i][k] * m_Matrix[i - 1][j].Power * delta * derivative;
                     }
                 }
             }
@@ -188,7 +188,7 @@ namespace MasterAI
         {
             // The trailing space from Save leaves an empty last entry. Only as many entries as
             // there are weights are read, so that entry is never parsed.
-            string[] B = str.Split(' ');
+            string[] values = str.Split(' ');
             int k = 0;
             for (int i = 0; i < m_Weights.Length; i++)
             {
@@ -198,7 +198,7 @@ namespace MasterAI
                     {
                         // float.Parse uses the current culture, matching how Save formats the
                         // values.
-                        m_Weights[i].Weights[j * m_Weights[i].Size + z] = float.Parse(B[k++]);
+                        m_Weights[i].Weights[j * m_Weights[i].Size + z] = float.Parse(values[k++]);
                     }
                 }
             }

@@ -14,12 +14,12 @@ namespace MasterAI
         /// </summary>
         private void Print(string begin, float[] array)
         {
-            string B = begin;
+            string line = begin;
             for (int i = 0; i < array.Length; i++)
             {
-                B += array[i] + " ";
+                line += array[i] + " ";
             }
-            Debug.LogError(B);
+            Debug.LogError(line);
         }
     }
 
