@@ -385,7 +385,7 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
       this.ManualAttackUpdate();
   }
 
-  public bool CheckAvailable(WeaponsKinds kind, int Skin = 0)
+  public bool CheckAvailable(WeaponsKinds kind, int Skin = DefaultSkin)
   {
     // Requires an opened-weapons entry, an inventory check and an opened skin.
     if (StaticData.PD.OpenedWeapons.ContainsKey((int) kind) && this.weaponInv.Check(kind))
@@ -404,22 +404,22 @@ public class PlayerWeaponControl : IChooseWeapon, IBind
       StaticData.PD.OpenedWeapons[(int) kind] = 1;
     // AddSkin calls AddWeapon again. This recursion ends only because TryAddWeapon returns false
     // for a weapon already held.
-    this.AddSkin(kind, 0);
+    this.AddSkin(kind, DefaultSkin);
   }
 
-  public void ChangeSkin(WeaponsKinds kind, int Skin = 0)
+  public void ChangeSkin(WeaponsKinds kind, int Skin = DefaultSkin)
   {
     if (!this.CheckSkin(kind, Skin) || !this.weaponInv.ChangeSkin(kind, Skin))
       return;
     StaticData.PD.ChosedSkinWeapons[(int) kind] = Skin;
   }
 
-  public bool CheckSkin(WeaponsKinds kind, int Skin = 0)
+  public bool CheckSkin(WeaponsKinds kind, int Skin = DefaultSkin)
   {
     return StaticData.PD.OpenedSkinWeapons[(int) kind].Contains(Skin);
   }
 
-  public void AddSkin(WeaponsKinds kind, int Skin = 0)
+  public void AddSkin(WeaponsKinds kind, int Skin = DefaultSkin)
   {
     this.AddWeapon(kind);
     // Only a held weapon can gain a skin, and an already opened skin is not added twice.

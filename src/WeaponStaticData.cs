@@ -4,7 +4,7 @@
 public class WeaponStaticData
 {
     public const int CountKinds = 90;
-    public const int CountSubtypes = 11;
+    public const int CountSubtypes = (int)WeaponsSubTypes.NONE;
 
     /// <summary>
     /// Rounds in a full cage (magazine), indexed by WeaponsSubTypes.
